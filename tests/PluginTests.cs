@@ -38,9 +38,10 @@
 			[Fact]
 			public void ResultsFolderIsDeletedWithProject()
 			{
+				string project = Path.Combine( "w", "filter.aedt" );
 				string results = Path.Combine( "w", "filter.aedtresults" );
-				Assert.Equal( results, _product.ResultsFolderPath( Path.Combine( "w", "filter.aedt" ) ) );
-				Assert.Equal( new[] { results }, _product.AdditionalProjectOwnedFilesAndFoldersForDelete( Path.Combine( "w", "filter.aedt" ) ) );
+				Assert.Equal( results, _product.ResultsFolderPath( project ) );
+				Assert.Equal( new[] { results }, _product.AdditionalProjectOwnedFilesAndFoldersForDelete( project ) );
 				Assert.Equal( "lna.aedtresults", _product.ResultsFolderPath( "lna.aedt" ) );
 			}
 
