@@ -9,7 +9,7 @@
 	{
 		public class PluginTests
 		{
-			private IProductDefinition _product = ( ( IProductAddinPlugin )new Plugin() ).ProductDefinition;
+			private IProductDefinition _product = new Plugin().ProductDefinition;
 
 			[Fact]
 			public void IdentityAndFeatures()
